@@ -114,8 +114,7 @@ namespace Obsalin
 
 		private void BtnReset_Click(object sender, EventArgs e)
 		{
-			AppSettings appSettings = new AppSettings();
-			SetCfg(appSettings);
+			SetCfg(new AppSettings());
 		}
 
 		private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -187,8 +186,7 @@ namespace Obsalin
 					{
 						string[] array = FilterPhoneInitial.Text.Split("ℏ", StringSplitOptions.None);
 						List<string> list = new List<string>();
-						string[] array2 = array;
-						foreach (string value in array2)
+						foreach (string value in array)
 						{
 							list.Add(between + value + "鷺鷺");
 						}
