@@ -26,20 +26,20 @@ namespace Obsalin
 			LblInterval = Place(new UILabel(), TabOptions, 10, 170, 300);
 			LblIntervalList = Place(new UILabel(), TabOptions, 20, 200, 100);
 			IntervalListMin = Place(new UITextBox(), TabOptions, 130, 198, 50);
-			uiLabel11 = Place(new UILabel(), TabOptions, 185, 200, 15);
+			LblTo1 = Place(new UILabel(), TabOptions, 185, 200, 15);
 			IntervalListMax = Place(new UITextBox(), TabOptions, 205, 198, 50);
 			LblSecond1 = Place(new UILabel(), TabOptions, 260, 200, 100);
 			LblIntervalNextPage = Place(new UILabel(), TabOptions, 20, 230, 100);
 			IntervalNextPageMin = Place(new UITextBox(), TabOptions, 130, 228, 50);
-			uiLabel7 = Place(new UILabel(), TabOptions, 185, 230, 15);
+			LblTo2 = Place(new UILabel(), TabOptions, 185, 230, 15);
 			IntervalNextPageMax = Place(new UITextBox(), TabOptions, 205, 228, 50);
 			LblSecond2 = Place(new UILabel(), TabOptions, 260, 230, 100);
 			LblIntervalDetail = Place(new UILabel(), TabOptions, 20, 260, 100);
 			IntervalDetailMin = Place(new UITextBox(), TabOptions, 130, 258, 50);
-			uiLabel1 = Place(new UILabel(), TabOptions, 185, 260, 15);
+			LblTo3 = Place(new UILabel(), TabOptions, 185, 260, 15);
 			IntervalDetailMax = Place(new UITextBox(), TabOptions, 205, 258, 50);
 			LblSecond3 = Place(new UILabel(), TabOptions, 260, 260, 100);
-			uiLabel11.Text = uiLabel7.Text = uiLabel1.Text = "–";
+			LblTo1.Text = LblTo2.Text = LblTo3.Text = "–";
 			BtnReset = Place(new UISymbolButton(), TabOptions, 130, 300, 150);
 
 			LblFilterUrls = Place(new UILabel(), TabFilters, 10, 10, 300);

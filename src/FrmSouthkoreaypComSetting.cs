@@ -32,11 +32,11 @@ namespace Obsalin
 
 		private UILabel LblIntervalList;
 
-		private UILabel uiLabel11;
+		private UILabel LblTo1;
 
 		private UITextBox IntervalListMax;
 
-		private UILabel uiLabel7;
+		private UILabel LblTo2;
 
 		private UITextBox IntervalNextPageMax;
 
@@ -46,7 +46,7 @@ namespace Obsalin
 
 		private UILabel LblIntervalNextPage;
 
-		private UILabel uiLabel1;
+		private UILabel LblTo3;
 
 		private UITextBox IntervalDetailMax;
 
@@ -174,7 +174,7 @@ namespace Obsalin
 
 		public void SetFilterPhoneInitial()
 		{
-			string str = "";
+			string info = "";
 			try
 			{
 				FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("ᘌ", "");
@@ -184,13 +184,13 @@ namespace Obsalin
 					string between = StringHelper.GetBetween(PhoneFormat.Text, "챮", "\uE916");
 					if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
 					{
-						string[] array = FilterPhoneInitial.Text.Split("ℏ", StringSplitOptions.None);
+						string[] initials = FilterPhoneInitial.Text.Split("ℏ", StringSplitOptions.None);
 						List<string> list = new List<string>();
-						foreach (string value in array)
+						foreach (string value in initials)
 						{
 							list.Add(between + value + "鷺鷺");
 						}
-						str = string.Join("톽톱", list);
+						info = string.Join("톽톱", list);
 					}
 				}
 			}
@@ -198,7 +198,7 @@ namespace Obsalin
 			{
 				App.Debug("걀" + ex.Message, "ㆣ㆔㆔ㆉ㆔");
 			}
-			FilterPhoneInitialInfo.Text = str + "䨊䨄" + BaseConfig<UiTextConfig>.Current.PhoneInitial;
+			FilterPhoneInitialInfo.Text = info + "䨊䨄" + BaseConfig<UiTextConfig>.Current.PhoneInitial;
 		}
 
 		protected override void Dispose(bool disposing)
